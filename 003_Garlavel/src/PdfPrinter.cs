@@ -6,7 +6,9 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Drawing.Imaging;
-using NorvoRix;
+using PdfSharpCore;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Drawing;
 using Garlavel.Drawing;
 
 namespace Garlavel
@@ -577,7 +579,7 @@ namespace Garlavel
         {
             // The alpha byte of the given colour is forced to 255, so fills are always opaque
             // whatever the high bits of Color are.
-            var backBrush = new XSolidBrush(XColor.FromArgb(System.Drawing.Color.FromArgb(255, System.Drawing.Color.FromArgb(Color))));
+            var backBrush = new XSolidBrush(XColor.FromArgb(System.Drawing.Color.FromArgb(255, System.Drawing.Color.FromArgb(Color)).ToArgb()));
             fCurrentG.DrawRectangle(XPens.Transparent, backBrush, x, y, width, height);
         }
 
@@ -588,9 +590,9 @@ namespace Garlavel
         }
 
 
-        private Garlavel.Drawing.XPen CreateDrawStylePen()
+        private PdfSharpCore.Drawing.XPen CreateDrawStylePen()
         {
-            XPen returnValue = new XPen(Garlavel.Drawing.XColor.FromArgb(this.ForeColor), this.DrawWidth);
+            XPen returnValue = new XPen(PdfSharpCore.Drawing.XColor.FromArgb(this.ForeColor), this.DrawWidth);
             if (fDrawStyle == (int)DrawStyleConstants.vbDot)
                 returnValue.DashStyle = XDashStyle.Dot;
             else if (fDrawStyle == (int)DrawStyleConstants.vbDash)
@@ -659,7 +661,7 @@ namespace Garlavel
                 {
                     // Formats the PDF image converter rejects are redrawn onto a white 24-bit
                     // bitmap, which removes any transparency.
-                    ximg = XImage.FromGdiPlusImage(bmp);
+                    ximg = XImageUtil.FromGdiPlusImage(bmp);
                 }
                 catch (XImageUnsupportedFormatException)
                 {
@@ -671,7 +673,7 @@ namespace Garlavel
                             graphics.Clear(System.Drawing.Color.White);
                             graphics.DrawImage(bmp, 0, 0);
                         }
-                        ximg = XImage.FromGdiPlusImage(tmpi);
+                        ximg = XImageUtil.FromGdiPlusImage(tmpi);
                     }
                     catch (Exception ex)
                     {
@@ -735,7 +737,7 @@ namespace Garlavel
             page.Orientation = this.Orientation <= 1 ? PageOrientation.Portrait : PageOrientation.Landscape;
             // fPage counts from 1, so fPage - 1 is the page just added.
             fCurrentPage = fDoc.Pages[fPage - 1];
-            fCurrentG = XGraphics.FromPdfPage(fCurrentPage, Garlavel.Drawing.XGraphicsUnit.Point);
+            fCurrentG = XGraphics.FromPdfPage(fCurrentPage, PdfSharpCore.Drawing.XGraphicsUnit.Point);
             fCurrentX = 0;
             fCurrentY = 0;
             // Only the first page takes the current paper settings; later pages copy the previous
@@ -878,8 +880,8 @@ namespace Garlavel
             foreach (var page in fDoc.Pages)
             {
                 page.Orientation = this.Orientation <= 1 ? PageOrientation.Portrait : PageOrientation.Landscape;
-                page.Width = size.width;
-                page.Height = size.height;
+                page.Width = size.Width;
+                page.Height = size.Height;
             }
         }
 
