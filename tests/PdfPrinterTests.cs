@@ -35,6 +35,7 @@ namespace Tests
                 bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             string pdf = Path.Combine(fPasta, "relatorio.pdf");
 
+            int log = Log().Length;
             var printer = new PdfPrinter();
             printer.SetHost(new UserControl());
             printer.Executar("FontName:=Arial");
@@ -46,7 +47,7 @@ namespace Tests
             float largura = float.Parse(printer.Executar("TEXTWIDTH:Produto"));
             Assert.True(tab > 0 && largura > 0);
             printer.Executar("DRAWTEXT:false,Produto\t");
-            Assert.Equal(Math.Floor((tab + largura) / tab + 1) * tab, float.Parse(printer.Executar("CurrentX.get")), 1);
+            Assert.Equal(Math.Floor((tab + largura) / tab + 1) * tab, float.Parse(printer.Executar("CurrentX.get")), 0.1);
             printer.Executar("DRAWTEXT:true,Total\nFim");
             Assert.Equal("0,00", printer.Executar("CurrentX.get"));
             printer.Executar("DRAWLINE:0,60,500,60");
@@ -57,6 +58,7 @@ namespace Tests
             printer.Executar("DRAWTEXT:true,Segunda");
             Assert.Equal("12,00", printer.Executar("FontSize.get"));
             printer.Executar("SALVAR:" + pdf);
+            Assert.Equal(log, Log().Length);
 
             using (var doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
             {
@@ -64,7 +66,7 @@ namespace Tests
                 Assert.Equal(842, doc.Pages[1].Width.Point, 0);
             }
         }
-    
+
         static string Log()
         {
             string arquivo = Path.Combine(Path.GetDirectoryName(typeof(PdfPrinter).Assembly.Location), "Garlavel-logs.txt");
@@ -99,6 +101,20 @@ namespace Tests
             string novo = Log().Substring(antes);
             Assert.Contains("Image.FromFile: ", novo);
             Assert.Contains("Resources.ContainsKey: IDFALTA", novo);
+        }
+
+        [Fact]
+        public void TabulacoesSeguidasECrLfContamComoUmSimbolo()
+        {
+            var printer = new PdfPrinter();
+            printer.Executar("DRAWTEXT:false,\t");
+            float tab = printer.CurrentX;
+            printer.Executar("DRAWTEXT:false,\t\t");
+            Assert.Equal(3 * tab, printer.CurrentX, 3);
+
+            printer.Executar("DRAWTEXT:false,A\r\nB");
+            Assert.Equal(printer.TextHeight("X") * 1.031, printer.CurrentY, 3);
+            Assert.Equal(printer.TextWidth("B"), printer.CurrentX, 3);
         }
 
         [Fact]

@@ -27,7 +27,8 @@ namespace Garlavel
         {
             // Configurar o SmtpClient
             int port = 25;
-            Int32.TryParse(SMTPPort, out port);
+            if (!Int32.TryParse(SMTPPort, out port))
+                port = 25;
 
             // The connection always uses SSL, whatever the port.
             SmtpClient smtpClient = new SmtpClient(SMTPHost, port);
