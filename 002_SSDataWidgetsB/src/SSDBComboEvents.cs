@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace SSDataWidgets_B
 {
     /// <summary>
-    /// Outgoing event interface of the combo control: the source calls these methods on every sink
-    /// advised at its connection point.
+    /// Outgoing event interface of the combo control: the source calls these methods on
+    /// every sink advised at its connection point.
     /// </summary>
     [Guid("A7A61127-0EAA-11D1-B22F-0000C08C00C4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -35,8 +35,8 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The combo's events as add/remove pairs. The runtime finds the provider through the attribute
-    /// and creates it with the control as its connection point container.
+    /// The combo''s events as add/remove pairs. The runtime finds the provider through
+    /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBComboEvents), typeof(_DSSDBComboEvents_EventProvider))]
     public interface _DSSDBComboEvents_Event
@@ -108,8 +108,8 @@ namespace SSDataWidgets_B
     public delegate void _DSSDBComboEvents_ValidationErrorEventHandler();
 
     /// <summary>
-    /// Sink object that Advise hands to the COM source, written like _DSSDBDropDownEvents_SinkHelper:
-    /// the provider sets at most one delegate on each instance.
+    /// Sink object that Advise hands to the COM source, written like
+    /// _DSSDBDropDownEvents_SinkHelper: the provider sets at most one delegate on each instance.
     /// </summary>
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace SSDataWidgets_B
 {
     /// <summary>
-    /// Outgoing event interface of the drop-down control: the source calls these methods on every sink
-    /// advised at its connection point.
+    /// Outgoing event interface of the drop-down control: the source calls these methods on
+    /// every sink advised at its connection point.
     /// </summary>
     [Guid("A7A6112A-0EAA-11D1-B22F-0000C08C00C4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -26,8 +26,8 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The drop-down's events as add/remove pairs. The runtime finds the provider through the attribute
-    /// and creates it with the control as its connection point container.
+    /// The drop-down''s events as add/remove pairs. The runtime finds the provider through
+    /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBDropDownEvents), typeof(_DSSDBDropDownEvents_EventProvider))]
     public interface _DSSDBDropDownEvents_Event

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace SSDataWidgets_B
 {
     /// <summary>
-    /// Outgoing event interface of the grid control: the source calls these methods on every sink
-    /// advised at its connection point.
+    /// Outgoing event interface of the grid control: the source calls these methods on
+    /// every sink advised at its connection point.
     /// </summary>
     [Guid("A7A61124-0EAA-11D1-B22F-0000C08C00C4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -65,8 +65,8 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The grid's events as add/remove pairs. The runtime finds the provider through the attribute
-    /// and creates it with the control as its connection point container.
+    /// The grid''s events as add/remove pairs. The runtime finds the provider through
+    /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBGridEvents), typeof(_DSSDBGridEvents_EventProvider))]
     public interface _DSSDBGridEvents_Event
@@ -228,8 +228,8 @@ namespace SSDataWidgets_B
     public delegate void _DSSDBGridEvents_UnboundAddDataEventHandler();
 
     /// <summary>
-    /// Sink object that Advise hands to the COM source, written like _DSSDBDropDownEvents_SinkHelper:
-    /// the provider sets at most one delegate on each instance.
+    /// Sink object that Advise hands to the COM source, written like
+    /// _DSSDBDropDownEvents_SinkHelper: the provider sets at most one delegate on each instance.
     /// </summary>
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
