@@ -41,7 +41,7 @@ contexto.set_ciphers("DEFAULT@SECLEVEL=0")
 def autenticar(server, session, envelope, mechanism, auth_data):
     ok = isinstance(auth_data, LoginPassword) and \
         auth_data.login.decode() == usuario and auth_data.password.decode() == senha
-    return AuthResult(success=ok)
+    return AuthResult(success=ok, handled=False)
 
 
 controller = Controller(Mailbox(maildir), hostname="127.0.0.1", port=int(porta),

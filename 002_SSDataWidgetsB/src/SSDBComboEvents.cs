@@ -35,7 +35,7 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The combo''s events as add/remove pairs. The runtime finds the provider through
+    /// The combo's events as add/remove pairs. The runtime finds the provider through
     /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBComboEvents), typeof(_DSSDBComboEvents_EventProvider))]

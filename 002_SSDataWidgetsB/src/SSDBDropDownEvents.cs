@@ -26,7 +26,7 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The drop-down''s events as add/remove pairs. The runtime finds the provider through
+    /// The drop-down's events as add/remove pairs. The runtime finds the provider through
     /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBDropDownEvents), typeof(_DSSDBDropDownEvents_EventProvider))]

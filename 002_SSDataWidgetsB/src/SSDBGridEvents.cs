@@ -65,7 +65,7 @@ namespace SSDataWidgets_B
     }
 
     /// <summary>
-    /// The grid''s events as add/remove pairs. The runtime finds the provider through
+    /// The grid's events as add/remove pairs. The runtime finds the provider through
     /// the attribute and creates it with the control as its connection point container.
     /// </summary>
     [ComEventInterface(typeof(_DSSDBGridEvents), typeof(_DSSDBGridEvents_EventProvider))]
