@@ -25,6 +25,11 @@ namespace Tests
             public string Parametros { get; set; } = "inicial";
         }
 
+        public class ContainerSomenteLeitura : UserControl
+        {
+            public string Parametros { get { return "fixo"; } }
+        }
+
         public class Controle : ExBase
         {
             public string Lido;
@@ -54,6 +59,11 @@ namespace Tests
             controle.SetParametros("cliente=42");
             Assert.Equal("cliente=42", container.Parametros);
             Assert.Equal("cliente=42", controle.GetParametros());
+
+            var somenteLeitura = new ExBase();
+            somenteLeitura.SetHost(new ContainerSomenteLeitura());
+            somenteLeitura.SetParametros("cliente=42");
+            Assert.Equal("fixo", somenteLeitura.GetParametros());
         }
 
         [Fact]

@@ -118,6 +118,15 @@ namespace Tests
         }
 
         [Fact]
+        public void CoordenadaDecimalNaoDependeDaCultura()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            var printer = new PdfPrinter();
+            printer.Executar("DRAWLINE:0,60,500.5,60");
+            Assert.Equal(500.5f, printer.CurrentX);
+        }
+
+        [Fact]
         public void PapelEOrientacaoAceitamApenasValoresValidos()
         {
             var printer = new PdfPrinter();

@@ -72,6 +72,7 @@ namespace Tests
                 }
             }
 
+            File.Open(anexo, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             string mensagem = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new"))[0]);
             Assert.Contains("X-RcptTo: ana@exemplo.com.br, bruno@exemplo.com.br", mensagem);
             Assert.Contains("Subject: =?utf-8?Q?Re:=20ol=C3=A1?=", mensagem);

@@ -601,6 +601,8 @@ namespace Garlavel
                 returnValue.DashStyle = XDashStyle.DashDot;
             else if (fDrawStyle == (int)DrawStyleConstants.vbDashDotDot)
                 returnValue.DashStyle = XDashStyle.DashDotDot;
+            else if (fDrawStyle == (int)DrawStyleConstants.vbInvisible)
+                returnValue.Color = XColors.Transparent;
             return returnValue;
         }
 
@@ -695,6 +697,7 @@ namespace Garlavel
                 }
                 if (tmpi != null)
                     tmpi.Dispose();
+                bmp.Dispose();
             }
 
             // Failures never reach the caller; they are appended next to the executing assembly as
@@ -737,6 +740,8 @@ namespace Garlavel
             page.Orientation = this.Orientation <= 1 ? PageOrientation.Portrait : PageOrientation.Landscape;
             // fPage counts from 1, so fPage - 1 is the page just added.
             fCurrentPage = fDoc.Pages[fPage - 1];
+            if (fCurrentG != null)
+                fCurrentG.Dispose();
             fCurrentG = XGraphics.FromPdfPage(fCurrentPage, PdfSharpCore.Drawing.XGraphicsUnit.Point);
             fCurrentX = 0;
             fCurrentY = 0;
@@ -929,12 +934,16 @@ namespace Garlavel
                 g.PageUnit = System.Drawing.GraphicsUnit.Point;
                 fCurrentTabStop = g.MeasureString("\t", font2).Width;
                 fCurrentTabStop = (float)Math.Round((decimal)fCurrentTabStop * 0.85m, 4);
+                g.Dispose();
+                font2.Dispose();
             }
+            family.Dispose();
         }
 
         #region IDisposable Suport
         public void Dispose()
         {
+            fCurrentG.Dispose();
             fDoc.Dispose();
         }
         #endregion
@@ -1067,7 +1076,7 @@ namespace Garlavel
 
         float cFloat(string value)
         {
-            return System.Convert.ToSingle(value.Replace(".", ","));
+            return System.Convert.ToSingle(value.Replace(".", ","), new System.Globalization.CultureInfo("pt-BR"));
         }
 
 

@@ -79,6 +79,11 @@ namespace Garlavel
             }
             finally
             {
+                // Closes the attachment files and the connection; Mono's MailMessage.Dispose
+                // leaves the attachments open, so they are closed first.
+                mailMessage.Attachments.Dispose();
+                mailMessage.Dispose();
+                smtpClient.Dispose();
                 smtpClient = null;
             }
         }

@@ -56,8 +56,15 @@ namespace Garlavel.Controls
         /// </summary>
         public void SetParametros(String parametros)
         {
-            if (fConfig != null)
-                fConfig.Parametros = parametros;
+            try
+            {
+                if (fConfig != null)
+                    fConfig.Parametros = parametros;
+            }
+            catch (Exception)
+            {
+                // Ignora o erro ao setar uma propriedade Read-Only
+            }
 
             // Alterar no container a propriedade dos parametros
             if (fHostContainer != null)
