@@ -464,27 +464,25 @@ namespace Garlavel
                 s.Add(new PdfQuebra());
             for (int i = 0; i < s.Count; i++)
             {
-                if ((object)s[i] is PdfPalavra)
-                    InternalDrawText(((PdfPalavra)(object)s[i]).Texto);
-                else if ((object)s[i] is PdfQuebra)
+                if (s[i] is PdfPalavra)
+                    InternalDrawText(((PdfPalavra)s[i]).Texto);
+                else if (s[i] is PdfQuebra)
                     AjustCurrentXY_To_NewLine();
-                else if ((object)s[i] is PdfTabulacao)
-                    AjustCurrentX_To_Next_TabStop(((PdfTabulacao)(object)s[i]).Contador);
+                else if (s[i] is PdfTabulacao)
+                    AjustCurrentX_To_Next_TabStop(((PdfTabulacao)s[i]).Contador);
             }
         }
 
         private void AjustCurrentXY_To_NewLine()
         {
             XSize size = fCurrentG.MeasureString("X", fCurrentFont);
-            float xMargin = CurrentX;
             float yMargin = CurrentY;
             // Line advance is the font height plus 3.1% of it; for a 10 pt tall "X" that is 10.31
             // points.
             float gap = (float)size.Height * (0.031F);
             yMargin += (float)size.Height + gap;
-            xMargin = 0;
             CurrentY = yMargin;
-            CurrentX = xMargin;
+            CurrentX = 0;
         }
 
 
@@ -494,9 +492,9 @@ namespace Garlavel
             // pt tab, CurrentX 25 and contador 1, (25 + 20) / 20 = 2.25 truncates to 2, giving 40.
             // With contador 0 the position snaps back to the previous stop. A zero tab width
             // divides by zero and yields NaN.
-            var tabMultiple = ((float)CurrentX + (fCurrentTabStop * contador)) / (float)fCurrentTabStop;
+            var tabMultiple = (CurrentX + (fCurrentTabStop * contador)) / fCurrentTabStop;
             var ntMultiple = System.Math.Truncate((decimal)(float)tabMultiple);
-            CurrentX = (float)fCurrentTabStop * (int)ntMultiple;
+            CurrentX = fCurrentTabStop * (int)ntMultiple;
         }
 
         private string[] SplitTab(string text)
@@ -912,9 +910,7 @@ namespace Garlavel
                 fontStyle |= XFontStyle.Underline;
             if (FontStrikethru)
                 fontStyle |= XFontStyle.Strikeout;
-            XFont font = new XFont(family.Name, FontSize, fontStyle);
-
-            fCurrentFont = font;
+            fCurrentFont = new XFont(family.Name, FontSize, fontStyle);
             // The tab width is measured with GDI+ in points on a throwaway bitmap and then reduced
             // to 85%, rounded to four decimals; a 10 pt wide tab becomes 8.5.
             using (Bitmap bmp = new Bitmap(1, 1))
@@ -1024,8 +1020,7 @@ namespace Garlavel
                         returnValue = this.Save(p[1]);
                         break;
                     case "TEXTWIDTH":
-                        float v = this.TextWidth(p[1]);
-                        returnValue = v.ToString();
+                        returnValue = this.TextWidth(p[1]).ToString();
                         break;
                     case "TEXTHEIGHT":
                         returnValue = this.TextHeight(p[1]).ToString();
@@ -1149,8 +1144,7 @@ namespace Garlavel
 
         System.Drawing.Pen GetCurrentPen()
         {
-            System.Drawing.Pen returnValue = System.Drawing.Pens.Black;
-            return returnValue;
+            return System.Drawing.Pens.Black;
         }
 
         public void SetHost(Control hostContainer)

@@ -53,7 +53,7 @@ namespace SSDataWidgets_B
 			// That happens before the list is created, so both fields stay null and the next add_
 			// call runs Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+			m_ConnectionPoint = pCP;
 
 			// The list is created only after the connection point is obtained. A non-null list
 			// therefore always comes with a non-null m_ConnectionPoint.

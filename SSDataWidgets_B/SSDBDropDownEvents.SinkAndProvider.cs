@@ -174,7 +174,7 @@ namespace SSDataWidgets_B
             // thrown as an exception. One example is a source that does not expose this interface.
             // Both fields then stay null and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tempEventId, out tempConnectionPoint);
-            m_ConnectionPoint = (ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // Created only after the connection point was found, so a non-null list always has a
             // connection point to Unadvise from.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
