@@ -28,7 +28,7 @@ namespace Garlavel
         int fDrawStyle;
         float fCurrentX;
         float fCurrentY;
-        int fPaperSize = 9;
+        int fPaperSize = (int)System.Drawing.Printing.PaperKind.A4;
         bool fFontBold;
         bool fFontItalic;
         bool fFontStrikethru;
@@ -60,7 +60,7 @@ namespace Garlavel
             // The document must exist before PaperSize and Orientation, because the Orientation
             // setter calls UpdatePaperSize, which walks fDoc.Pages.
             fDoc = new PdfDocument();
-            this.PaperSize = 9;
+            this.PaperSize = (int)System.Drawing.Printing.PaperKind.A4;
             this.Orientation = 1;
             this.ForeColor = System.Drawing.Color.Black.ToArgb();
             // The font and tab stop must be set before NewPage so the first page's text measuring
