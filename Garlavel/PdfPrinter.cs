@@ -106,7 +106,7 @@ namespace Garlavel
         {
             get
             {
-                return "NorvoRix Printer";
+                return "PdfSharpCore Printer";
             }
         }
 
