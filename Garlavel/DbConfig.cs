@@ -48,17 +48,17 @@ namespace Garlavel
         /// </summary>
         private String GetValueString(String name)
         {
-            string teste = null;
+            string resultado = null;
             try
             {
-                teste = ConfigObject.GetType().InvokeMember(name, BindingFlags.GetProperty, null, ConfigObject, null).ToString();
+                resultado = ConfigObject.GetType().InvokeMember(name, BindingFlags.GetProperty, null, ConfigObject, null).ToString();
             }
             catch (System.Exception e)
             {
-                teste = string.Empty;
+                resultado = string.Empty;
                 MessageBox.Show(name + " -> " + e.ToString());
             }
-            return teste;
+            return resultado;
         }
 
         private bool GetValueBool(String name)

@@ -522,13 +522,13 @@ namespace Garlavel
         {
             // Every embedded '\n' forces a line break; only the last piece honours the caller's
             // novaLinha flag.
-            var tmp = text.Split('\n');
-            for (int i = 0; i < tmp.Length; i++)
+            var linhas = text.Split('\n');
+            for (int i = 0; i < linhas.Length; i++)
             {
-                if (i == (tmp.Length - 1))
-                    InternalDrawTextSingleLine(tmp[i] ,novaLinha);
+                if (i == (linhas.Length - 1))
+                    InternalDrawTextSingleLine(linhas[i] ,novaLinha);
                 else
-                    InternalDrawTextSingleLine(tmp[i], true);
+                    InternalDrawTextSingleLine(linhas[i], true);
             }
         }
 
@@ -1102,12 +1102,12 @@ namespace Garlavel
                 {
                     // A null value reaches value.ToString() here and throws
                     // NullReferenceException, unlike the string and bool branches.
-                    var xx = cFloat(value.ToString());
-                    if (xx.ToString().Contains("+"))
+                    var numero = cFloat(value.ToString());
+                    if (numero.ToString().Contains("+"))
                     {
                         MessageBox.Show(value.ToString());
                     }
-                    propertyInfo.SetValue(this, xx, null);
+                    propertyInfo.SetValue(this, numero, null);
                     return;
                 }
                 // Int properties go through Convert.ChangeType with the current culture, so "9"
